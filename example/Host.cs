@@ -67,6 +67,7 @@ public static class Host
 		Input.SetMouseButton(true);
 		EngineHost.Frame();
 		Input.SetMouseButton(false);
+		EngineHost.Frame();
 		string result;
 		if (button == null) { result = path + " is not a button"; }
 		else if (!go.activeInHierarchy) { result = path + " is not active"; }
@@ -76,7 +77,6 @@ public static class Host
 			button.onClick.Invoke();
 			result = "tapped " + path;
 		}
-		EngineHost.Frame();
 		return result;
 	}
 

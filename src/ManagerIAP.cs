@@ -14,7 +14,7 @@ using UnityEngine;
  *                                                in this code solves a level, so nothing here
  *                                                writes these keys; the gameplay scene is
  *                                                expected to set them, e.g. saveInt with
- *                                                "saveDataStateLevel_7_0" = 1 when level 0 of the
+ *                                                "saveDataStateLevel_1_0" = 1 when level 0 of the
  *                                                11x11 pack is solved.
  *   any other key                                written as given by saveString / saveInt (e.g.
  *                                                "saveDataPromotionCurrentPromotion", a string).
@@ -26,10 +26,11 @@ using UnityEngine;
 /// </summary>
 public class ManagerIAP {
 
-	// Pack ids: 0 the first pack, 1-7 the regular group (5x5 to 11x11), 8-13 the bonus group
-	// (5x5 to 10x10), 14 the 12x12 pack shown last in the regular group.
+	// Pack ids: 0 the first pack, 1-7 the regular group (pack 1, open from the start, is the 11x11
+	// one whose levels LevelsClassic11x11 holds, then 5x5 to 10x10), 8-13 the bonus group (5x5 to
+	// 10x10), 14 the 12x12 pack shown last in the regular group.
 	public static int[] LEVELS_PER_PACK = new int[]{30, 30,30,30,30,30,30,30, 30,30,30,30,30,30, 30};
-	public static int[] DIMENSION_PER_PACK = new int[]{5, 5,6,7,8,9,10,11, 5,6,7,8,9,10, 12};
+	public static int[] DIMENSION_PER_PACK = new int[]{5, 11,5,6,7,8,9,10, 5,6,7,8,9,10, 12};
 	public static string[] NAME_PACK = new string[]{
 		"pack.name.tutorial",
 		"pack.name.classic", "pack.name.classic", "pack.name.classic", "pack.name.classic",
