@@ -128,6 +128,11 @@ public class ChoosePackManager : MonoBehaviour {
 	public void GoToMainMenu(){
 		// A press that ended a drag is not taken as a click.
 		if(_dragManager.GetFlagMouseDownHasDrag())return;
+		LeaveToMainMenu();
+	}
+
+	// The back key leaves through here: it is no press, so an earlier drag does not block it.
+	void LeaveToMainMenu(){
 		// Saves the pack in view so this screen opens on it next time.
 		ManagerIAP.SetActualIndexModeSelected(SettingsGameplay.Instance.pack , _dragManager.GetIndex());
 		_dragManager.StartAnimationLeave(0.5f);
@@ -230,7 +235,7 @@ public class ChoosePackManager : MonoBehaviour {
 			if(PopUpStoreComponent.IsOpen()){
 				PopUpStoreComponent.ClosePopUp();
 			}else{
-				GoToMainMenu();
+				LeaveToMainMenu();
 			}
 			
 			

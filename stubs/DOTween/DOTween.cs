@@ -17,8 +17,8 @@ namespace DG.Tweening
 		internal TweenCallback onComplete;
 		internal bool killed;
 
-		/// <summary>Stops the tween where it is; with complete it first jumps to the end.</summary>
-		public abstract void Kill(bool complete = false);
+		/// <summary>Stops the tween where it is.</summary>
+		public abstract void Kill();
 	}
 
 	/// <summary>
@@ -37,12 +37,7 @@ namespace DG.Tweening
 		float elapsed;
 		bool started;
 
-		public override void Kill(bool complete = false)
-		{
-			if (killed) { return; }
-			if (complete) { setter(endValue); }
-			killed = true;
-		}
+		public override void Kill() { killed = true; }
 
 		/// <summary>Advances one frame; true once the tween is over.</summary>
 		internal bool Step()

@@ -71,7 +71,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			FrameCount++;
-			Time.time += Time.deltaTime;
+			Time.time = FrameCount * Time.deltaTime;
 
 			List<Action> actions = nextFrame;
 			nextFrame = new List<Action>();

@@ -104,8 +104,6 @@ namespace UnityEngine
 		internal bool isPrefabAsset;
 		readonly Transform transformValue;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -256,7 +254,7 @@ namespace UnityEngine
 		internal Transform parentValue;
 		internal readonly List<Transform> children = new List<Transform>();
 
-		public Transform parent { get { return parentValue; } set { SetParent(value, true); } }
+		public Transform parent { get { return parentValue; } }
 
 		public int childCount { get { return children.Count; } }
 

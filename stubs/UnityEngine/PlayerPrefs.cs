@@ -58,8 +58,6 @@ namespace UnityEngine
 			Data.Strings[key] = value;
 		}
 
-		public static bool HasKey(string key) { return Data.Ints.ContainsKey(key) || Data.Strings.ContainsKey(key); }
-
 		public static void DeleteAll() { store = new Store(); }
 
 		public static void Save() { File.WriteAllText(FileName, JsonSerializer.Serialize(Data)); }
