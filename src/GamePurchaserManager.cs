@@ -61,33 +61,29 @@ public class GamePurchaserManager : MonoBehaviour {
 
 	private void OnPurchaseResult(string productId, bool paid) {
 		Debug.Log("GamePurchaserManager result:" + productId + " paid:" + paid);
-		if(!paid) {
-			if(callbackInAppPurchases != null) {
-				callbackInAppPurchases(3, productId);
-			}
-			return;
-		}
 		// Gives what was bought before telling the screens, so they redraw with it.
-		switch(productId) {
-			case "unlockAllPacks":
-				ManagerIAP.SetUnlockedAllPacks(true);
-				AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PURCHASE_UNLOCK_ALL, 0, -1, 0);
-				break;
-			case "promotionUnlockAllPacks":
-				ManagerIAP.SetUnlockedAllPacks(true);
-				AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PROMOTION_UNLOCK_ALL_PACKS, 0, -1, 0);
-				break;
-			case "promotionBuyHints_50":
-				ManagerIAP.AddNumberOfHints(50);
-				AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PROMOTION_50_HINTS, 50, -1, 0);
-				break;
-			case "promotionUnlimitedHints":
-				ManagerIAP.SetStateUnlimitedHints(true);
-				AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PROMOTION_UNLIMITED_HINTS, 0, -1, 0);
-				break;
+		if(paid) {
+			switch(productId) {
+				case "unlockAllPacks":
+					ManagerIAP.SetUnlockedAllPacks(true);
+					AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PURCHASE_UNLOCK_ALL, 0, -1, 0);
+					break;
+				case "promotionUnlockAllPacks":
+					ManagerIAP.SetUnlockedAllPacks(true);
+					AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PROMOTION_UNLOCK_ALL_PACKS, 0, -1, 0);
+					break;
+				case "promotionBuyHints_50":
+					ManagerIAP.AddNumberOfHints(50);
+					AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PROMOTION_50_HINTS, 50, -1, 0);
+					break;
+				case "promotionUnlimitedHints":
+					ManagerIAP.SetStateUnlimitedHints(true);
+					AnalyticsManager.TrackEconomyTransaction(TypeTransaction.PROMOTION_UNLIMITED_HINTS, 0, -1, 0);
+					break;
+			}
 		}
 		if(callbackInAppPurchases != null) {
-			callbackInAppPurchases(2, productId);
+			callbackInAppPurchases(paid ? 2 : 3, productId);
 		}
 	}
 }

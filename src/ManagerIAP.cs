@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /*
- * Saved data, all in PlayerPrefs (ints unless noted):
+ * Saved data, all in PlayerPrefs, written to disk when the program quits (ints unless noted):
  *   "saveDataHints"                              hints owned; 5 until first written.
  *   "saveDataUnlimitedHints"                     1 once unlimited hints are bought.
  *   "saveDataUnlockedAllPacks"                   1 once all packs are bought.
@@ -57,7 +57,6 @@ public class ManagerIAP {
 	/// </summary>
 	public static void AddNumberOfHints(int amount){
 		PlayerPrefs.SetInt("saveDataHints", GetNumberOfHints() + amount);
-		PlayerPrefs.Save();
 	}
 
 	public static bool HasUnlimitedHints(){
@@ -66,7 +65,6 @@ public class ManagerIAP {
 
 	public static void SetStateUnlimitedHints(bool value){
 		PlayerPrefs.SetInt("saveDataUnlimitedHints", value ? 1 : 0);
-		PlayerPrefs.Save();
 	}
 
 	/* *** Packs *** */
@@ -80,7 +78,6 @@ public class ManagerIAP {
 
 	public static void UnlockPack(int idPack){
 		PlayerPrefs.SetInt("saveDataStatePack_" + idPack, 1);
-		PlayerPrefs.Save();
 	}
 
 	public static bool HasUnlockedAllPacks(){
@@ -89,7 +86,6 @@ public class ManagerIAP {
 
 	public static void SetUnlockedAllPacks(bool value){
 		PlayerPrefs.SetInt("saveDataUnlockedAllPacks", value ? 1 : 0);
-		PlayerPrefs.Save();
 	}
 
 	public static int GetActualIndexModeSelected(int group){
@@ -98,7 +94,6 @@ public class ManagerIAP {
 
 	public static void SetActualIndexModeSelected(int group, int index){
 		PlayerPrefs.SetInt("saveDataActualIndexModeSelected_" + group, index);
-		PlayerPrefs.Save();
 	}
 
 	/* *** Levels *** */
@@ -140,7 +135,6 @@ public class ManagerIAP {
 
 	public static void AddSessionNumber(){
 		PlayerPrefs.SetInt("saveDataSessionNumber", GetSessionNumber() + 1);
-		PlayerPrefs.Save();
 	}
 
 	/* *** Generic *** */
@@ -155,11 +149,9 @@ public class ManagerIAP {
 
 	public static void saveString(string key, string value){
 		PlayerPrefs.SetString(key, value);
-		PlayerPrefs.Save();
 	}
 
 	public static void saveInt(string key, int value){
 		PlayerPrefs.SetInt(key, value);
-		PlayerPrefs.Save();
 	}
 }

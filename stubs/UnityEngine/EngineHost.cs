@@ -31,11 +31,10 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public string methodName;
-			public Stack<IEnumerator> stack = new Stack<IEnumerator>();
+			public IEnumerator routine;
 			public object wait;
 			public int yieldFrame;
 			public float resumeTime;
-			public Coroutine handle = new Coroutine();
 		}
 
 		class Invocation
@@ -102,7 +101,6 @@ namespace UnityEngine
 			{
 				if (r.wait is WaitForEndOfFrame) { continue; }
 				if (r.wait is WaitForSeconds && Time.time + 0.0001f < r.resumeTime) { continue; }
-				if (r.wait is Coroutine && !((Coroutine)r.wait).done) { continue; }
 				if (r.yieldFrame < FrameCount) { Step(r); }
 			}
 			DG.Tweening.TweenRunner.Step();
@@ -284,10 +282,10 @@ namespace UnityEngine
 			Routine r = new Routine();
 			r.owner = owner;
 			r.methodName = methodName;
-			r.stack.Push(routine);
+			r.routine = routine;
 			routines.Add(r);
 			Step(r);
-			return r.handle;
+			return new Coroutine();
 		}
 
 		internal static void StopCoroutines(MonoBehaviour owner, string methodName)
@@ -298,32 +296,14 @@ namespace UnityEngine
 		/// <summary>Runs the routine to its next yield and records what it waits for.</summary>
 		static void Step(Routine r)
 		{
-			while (true)
+			if (!r.routine.MoveNext())
 			{
-				if (!routines.Contains(r)) { return; }
-				IEnumerator top = r.stack.Peek();
-				if (!top.MoveNext())
-				{
-					r.stack.Pop();
-					if (r.stack.Count == 0)
-					{
-						routines.Remove(r);
-						r.handle.done = true;
-						return;
-					}
-					continue;
-				}
-				object current = top.Current;
-				if (current is IEnumerator)
-				{
-					r.stack.Push((IEnumerator)current);
-					continue;
-				}
-				r.wait = current;
-				r.yieldFrame = FrameCount;
-				if (current is WaitForSeconds) { r.resumeTime = Time.time + ((WaitForSeconds)current).seconds; }
+				routines.Remove(r);
 				return;
 			}
+			r.wait = r.routine.Current;
+			r.yieldFrame = FrameCount;
+			if (r.wait is WaitForSeconds) { r.resumeTime = Time.time + ((WaitForSeconds)r.wait).seconds; }
 		}
 
 		internal static void Invoke(MonoBehaviour owner, string methodName, float delay)

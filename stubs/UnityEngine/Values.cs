@@ -141,8 +141,5 @@ namespace UnityEngine
 
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-	public sealed class Coroutine : YieldInstruction
-	{
-		internal bool done;
-	}
+	public sealed class Coroutine : YieldInstruction { }
 }
