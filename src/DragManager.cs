@@ -124,7 +124,7 @@ public class DragManager : MonoBehaviour
 		_isMoving = true;
 		_scrollActive = true;
 		_flagDrag = false;
-		CircleManager.gameObject.SetActive(false);
+		if (CircleManager != null) { CircleManager.gameObject.SetActive(false); }
 		this.GetComponent<RectTransform>().DOAnchorPosX(finalX, 0.5f, false).SetEase(Ease.OutBack).OnComplete(endDragCallback);
 	}
 
@@ -150,7 +150,7 @@ public class DragManager : MonoBehaviour
 		_isMoving = true;
 		_scrollActive = true;
 		_flagDrag = false;
-		CircleManager.gameObject.SetActive(false);
+		if (CircleManager != null) { CircleManager.gameObject.SetActive(false); }
         this.GetComponent<RectTransform>().DOAnchorPosX(finalX, 0.5f, false).SetEase(Ease.OutBack);
         yield return null;
 		
@@ -163,12 +163,14 @@ public class DragManager : MonoBehaviour
 
 	/// <summary>
 	/// Rounds to the nearest page, so a container dragged past half a page already reports the next
-	/// index. The result is not clamped and can be -1 or the pack count while outside the normal
-	/// range.
+	/// index. Clamped to the pages, as the container leaves their range during enter and leave
+	/// animations.
 	/// </summary>
 	public int GetIndex()
 	{
 		int v = (int)(Mathf.RoundToInt((this.GetComponent<RectTransform>().anchoredPosition.x) / _widthPack)) * -1;
+		if(v < 0) { v = 0; }
+		if(v > ObjectPacks.Length - 1) { v = ObjectPacks.Length - 1; }
 		return v;
 	}
 
@@ -183,8 +185,7 @@ public class DragManager : MonoBehaviour
     }
 
 	/// <summary>
-	/// Clamps the index first because GetIndex can leave the valid range during enter and leave
-	/// animations.
+	/// Keeps the page in view and its two neighbours active and hides the others.
 	/// </summary>
 	void RefreshActivePacks()
 	{
@@ -251,10 +252,12 @@ public class DragManager : MonoBehaviour
 
 	/// <summary>
 	/// Runs on every mouse or touch press anywhere on screen, not only over the packs. Clears the
-	/// velocity history so an earlier swipe does not bias this one.
+	/// velocity history so an earlier swipe does not bias this one. Ignored while a scripted scroll
+	/// runs, as its release is, so no drag fights that tween.
 	/// </summary>
 	void StartDragContainer()
 	{
+		if (_scrollActive) { return; }
 		if (tweenDrag != null)
 		{
 			tweenDrag.Kill();
@@ -355,11 +358,9 @@ public class DragManager : MonoBehaviour
 		_scrollActive = false;
 		_flagDrag = false;
 		int ind = GetIndex();
-		// Dereferences CircleManager before the null check below, so a missing dot manager throws
-		// here.
-		CircleManager.gameObject.SetActive(true);
 		if (CircleManager != null)
 		{
+			CircleManager.gameObject.SetActive(true);
 			CircleManager.SetIndex(ind);
 		}
 	}
@@ -428,9 +429,8 @@ public class DragManager : MonoBehaviour
 			_isMoving = true;
 		}
 
-		// Compares raw screen pixels against canvas-unit width. On high scale factors this
-		// threshold is reached after less real movement than 8% of a page.
-		if((Mathf.Abs(mX - _initFixedDragX) > _widthPack * 0.08f))
+		// Past 8% of a page width, in canvas units, the press counts as a drag and is not a tap.
+		if((Mathf.Abs(mX - _initFixedDragX) / myCanvas.scaleFactor > _widthPack * 0.08f))
 		{
 			_flagMouseDownHasDrag = true;
 		}
@@ -441,7 +441,7 @@ public class DragManager : MonoBehaviour
 		{
 			targetPos.x = 0;
 			_initDragX = mX;
-			if ((Mathf.Abs(mX - _initFixedDragX) > _widthPack * 0.15f))
+			if ((Mathf.Abs(mX - _initFixedDragX) / myCanvas.scaleFactor > _widthPack * 0.15f))
 			{
 				_flagMouseDownHasDrag = true;
 			}
@@ -451,7 +451,7 @@ public class DragManager : MonoBehaviour
 		{
 			targetPos.x = -(ObjectPacks.Length - 1) * _widthPack;
 			_initDragX = mX;
-			if ((Mathf.Abs(mX - _initFixedDragX) > _widthPack * 0.15f))
+			if ((Mathf.Abs(mX - _initFixedDragX) / myCanvas.scaleFactor > _widthPack * 0.15f))
 			{
 				_flagMouseDownHasDrag = true;
 			}

@@ -160,6 +160,14 @@ public class JobTests : GameTest
 		Host.Wait(1f);
 		Assert.That(EngineHost.SceneName, Is.EqualTo("MainMenu"), "back key after a flick");
 		Assert.That(ManagerIAP.GetActualIndexModeSelected(0), Is.EqualTo(1));
+
+		ManagerIAP.SetActualIndexModeSelected(0, 0);
+		EngineHost.Load("ChoosePack");
+		Host.Wait(0.03f); // the first page still flies in from beyond the left end
+		Host.Back();
+		Host.Wait(1f);
+		Assert.That(EngineHost.SceneName, Is.EqualTo("MainMenu"), "back key as the screen opens");
+		Assert.That(ManagerIAP.GetActualIndexModeSelected(0), Is.EqualTo(0));
 	}
 
 	[Test]
