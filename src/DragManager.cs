@@ -191,8 +191,6 @@ public class DragManager : MonoBehaviour
 	{
 		int i = GetIndex();
 
-		if(i < 0) { i = 0; }
-		if(i > ObjectPacks.Length - 1) { i = ObjectPacks.Length - 1;}
 		ObjectPacks[i].SetActive(true);
 
 		if(i > 0)
