@@ -111,19 +111,19 @@ public class ChoosePackMode : MonoBehaviour
 		Button _clonButton;
 		if (sizeB == TypeButtons.Big)
 		{
-			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity) as Button;
+			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity);
 		}
 		else if (sizeB == TypeButtons.Left)
 		{
-			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity) as Button;
+			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity);
 		}
 		else if (sizeB == TypeButtons.Right)
 		{
-			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity) as Button;
+			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity);
 		}
 		else
 		{
-			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity) as Button;
+			_clonButton = Instantiate(buttonSourceBig, transform.position, Quaternion.identity);
 		}
 
 		if(id == ButtonsId.Pack_Classic){
@@ -141,7 +141,7 @@ public class ChoosePackMode : MonoBehaviour
 		actualY += _clonButton.GetComponent<RectTransform>().rect.height;
 		arrayButtons.Add(_clonButton);
 		
-		Image _clonLine = Instantiate(lineMenu,transform.position,Quaternion.identity) as Image;
+		Image _clonLine = Instantiate(lineMenu,transform.position,Quaternion.identity);
 		_clonLine.transform.SetParent(ButtonContainer.transform, false);
 		_clonLine.GetComponent<RectTransform>().anchoredPosition = new Vector2(0,-actualY);																					 	
 		arrayLines.Add(_clonLine);

@@ -30,7 +30,7 @@ public class CirclePageManager : MonoBehaviour {
 				// The prefab itself becomes the first dot so no extra copy is left over.
 				_clon = CirclePrefab;
 			}else{
-				_clon = Instantiate(CirclePrefab,transform.position,Quaternion.identity) as GameObject;
+				_clon = Instantiate(CirclePrefab,transform.position,Quaternion.identity);
 			}
 			_clon.transform.SetParent(transform , false);
 			_clon.name = "CirclePage_" + i;

@@ -168,7 +168,7 @@ public class DragManager : MonoBehaviour
 	/// </summary>
 	public int GetIndex()
 	{
-		int v = (int)(Mathf.RoundToInt((this.GetComponent<RectTransform>().anchoredPosition.x) / _widthPack)) * -1;
+		int v = Mathf.RoundToInt((this.GetComponent<RectTransform>().anchoredPosition.x) / _widthPack) * -1;
 		if(v < 0) { v = 0; }
 		if(v > ObjectPacks.Length - 1) { v = ObjectPacks.Length - 1; }
 		return v;
@@ -508,7 +508,7 @@ public class DragManager : MonoBehaviour
 		}
 		if(totalItems != 0)
 		{
-			return suma / (float)(totalItems);
+			return suma / totalItems;
 		}
 		return 0f;
 	}

@@ -31,11 +31,6 @@ namespace UnityEngine
 			return (T)map[original];
 		}
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			return Instantiate<Object>(original, position, rotation);
-		}
-
 		static GameObject CloneTree(GameObject source, Dictionary<object, object> map)
 		{
 			GameObject copy = new GameObject(source.name);
