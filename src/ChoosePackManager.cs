@@ -205,7 +205,6 @@ public class ChoosePackManager : MonoBehaviour {
 		if(resultValue == "yes"){
 			// Hints are not checked again here; the check was made when the dialog opened.
 			int _hintsNeed = ManagerIAP.HINTS_NEED_TO_UNLOCK[_idPackUnlockWithHints]; 
-			int _hints = ManagerIAP.GetNumberOfHints();
 			ManagerIAP.AddNumberOfHints(-_hintsNeed);
 			ManagerIAP.UnlockPack(_idPackUnlockWithHints);
 			AnalyticsManager.TrackEconomyTransaction(TypeTransaction.UNLOCK_BY_HINTS, -_hintsNeed , _idPackUnlockWithHints, 0);

@@ -162,7 +162,6 @@ public class PromotionalPopUp : MonoBehaviour {
 		}
 		
 		
-		Color colorCenter = Utils.HexToColor("FFFFFF");
 		Utils.SetText(ButtonBuyNow.transform.Find("Text").GetComponent<Text>(), ZENBERA_Language.getTextByKey("label.promotion.buyNow"));
 		
 		if(flagShowPopUp == true) {

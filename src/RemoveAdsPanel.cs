@@ -66,7 +66,6 @@ public class RemoveAdsPanel : MonoBehaviour {
 		// Priced as the unlock-all product, the same one BuyNow buys.
 		Utils.SetText (TextPrice, ""+GamePurchaser.GetPriceByProduct("unlockAllPacks"));
 		
-		Color colorCenter = Utils.HexToColor("FFFFFF");
 		Utils.SetText(ButtonBuyNow.transform.Find("Text").GetComponent<Text>(), ZENBERA_Language.getTextByKey("label.promotion.buyNow"));
 		
 		PopUp.SetActive(true);
