@@ -63,11 +63,11 @@ public class PackLevelManager : MonoBehaviour
         _buttonMenu.GetComponent<ButtonChoosePack>().Initialice(ButtonsId.Menu, ZENBERA_Language.getTextByKey("generic.button.menu"), _colorNode);
         _buttonUnlockAllPacksBig.GetComponent<ButtonChoosePack>().Initialice(ButtonsId.UnlockAllPacks, ZENBERA_Language.getTextByKey("generic.button.unlockAllAndRemoveAds"), _colorNode);
 
-        int n = ManagerIAP.HINTS_NEED_TO_UNLOCK[_idPack];
+        int hintsNeed = ManagerIAP.HINTS_NEED_TO_UNLOCK[_idPack];
 
-        string t2 = string.Format(ZENBERA_Language.getTextByKey("generic.button.unlockForHints"), "" + n);
+        string unlockForHintsText = string.Format(ZENBERA_Language.getTextByKey("generic.button.unlockForHints"), "" + hintsNeed);
 
-        _buttonUnlockWithHints.GetComponent<ButtonChoosePack>().Initialice(ButtonsId.UnlockForHints, t2, _colorNode);
+        _buttonUnlockWithHints.GetComponent<ButtonChoosePack>().Initialice(ButtonsId.UnlockForHints, unlockForHintsText, _colorNode);
         _buttonMenuSmall.GetComponent<ButtonChoosePack>().Initialice(ButtonsId.Menu, ZENBERA_Language.getTextByKey("generic.button.menu"), _colorNode);
         _buttonFreeHint.GetComponent<ButtonChoosePack>().Initialice(ButtonsId.FreeHint, ZENBERA_Language.getTextByKey("generic.button.freeHint"), _colorNode);
 
@@ -81,9 +81,9 @@ public class PackLevelManager : MonoBehaviour
 
         _levelContainer = this.transform.Find("LevelContainer").gameObject;
 
-        GameObject fl = _levelContainer.transform.Find("Border").gameObject;
+        GameObject border = _levelContainer.transform.Find("Border").gameObject;
 
-        fl.GetComponent<Image>().color = _colorNode;
+        border.GetComponent<Image>().color = _colorNode;
         _lockPanel = _levelContainer.transform.Find("BackgroundLockLevels").gameObject;
 
         float wrect = _levelContainer.GetComponent<RectTransform>().rect.width;
@@ -146,7 +146,7 @@ public class PackLevelManager : MonoBehaviour
         levelPanel.GetComponent<Button>().onClick.AddListener(() => OnUnlockWithHints());
 
         Text txt = levelPanel.GetComponentInChildren<Text>();
-        txt.text = string.Format(ZENBERA_Language.getTextByKey("generic.button.unlockForHints"), "" + n);
+        txt.text = string.Format(ZENBERA_Language.getTextByKey("generic.button.unlockForHints"), "" + hintsNeed);
 
         // RefreshPack runs before _adNetwork is set. InitialiceButtonFreeHint then runs after it
         // so the rewarded button receives the network.
@@ -221,15 +221,15 @@ public class PackLevelManager : MonoBehaviour
         bool canClick = false;
 
 
-        int n = ManagerIAP.GetNumberOfHints();
+        int hints = ManagerIAP.GetNumberOfHints();
 
-        if (n == 1)
+        if (hints == 1)
         {
             _textCurrentHints.GetComponent<Text>().text = ZENBERA_Language.getTextByKey("generic.label.youHave1Hint");
         }
         else
         {
-            _textCurrentHints.GetComponent<Text>().text = string.Format(ZENBERA_Language.getTextByKey("generic.label.youHaveXHints"), "" + n);
+            _textCurrentHints.GetComponent<Text>().text = string.Format(ZENBERA_Language.getTextByKey("generic.label.youHaveXHints"), "" + hints);
         }
 
         if (ManagerIAP.HasUnlockedAllPacks())
@@ -291,10 +291,10 @@ public class PackLevelManager : MonoBehaviour
                 button.GetComponent<Button>().interactable = true;
                 button.transform.Find("Text").GetComponent<Text>().color = Color.white;
 
-                int v = ManagerIAP.GetStateLevelsByLevel(_idPack, indLevels);
+                int state = ManagerIAP.GetStateLevelsByLevel(_idPack, indLevels);
                 // State 1 marks a solved level and gets a gold star; any other value shows a faint
                 // star.
-                if (v == 1)
+                if (state == 1)
                 {
                     colorStar = Utils.HexToColor("fdbc40");
                 }
