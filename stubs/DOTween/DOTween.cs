@@ -102,12 +102,6 @@ namespace DG.Tweening
 				if (t.Step()) { tweens.Remove(t); }
 			}
 		}
-
-		internal static void KillDestroyed()
-		{
-			tweens.RemoveAll(t => t.target.gameObject.destroyed);
-		}
-
 	}
 
 	public static class TweenSettingsExtensions

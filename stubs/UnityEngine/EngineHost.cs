@@ -166,7 +166,6 @@ namespace UnityEngine
 				}
 			}
 			objects.Clear();
-			DG.Tweening.TweenRunner.KillDestroyed();
 		}
 
 		static List<MonoBehaviour> Behaviours()
