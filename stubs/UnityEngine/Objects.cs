@@ -274,8 +274,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void SetParent(Transform newParent) { SetParent(newParent, true); }
-
 		public void SetParent(Transform newParent, bool worldPositionStays)
 		{
 			bool before = gameObject.activeInHierarchy;

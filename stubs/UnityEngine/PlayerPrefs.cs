@@ -36,8 +36,6 @@ namespace UnityEngine
 			return Data.Ints.TryGetValue(key, out value) ? value : defaultValue;
 		}
 
-		public static int GetInt(string key) { return GetInt(key, 0); }
-
 		public static void SetInt(string key, int value)
 		{
 			Data.Strings.Remove(key);
@@ -49,8 +47,6 @@ namespace UnityEngine
 			string value;
 			return Data.Strings.TryGetValue(key, out value) ? value : defaultValue;
 		}
-
-		public static string GetString(string key) { return GetString(key, string.Empty); }
 
 		public static void SetString(string key, string value)
 		{
